@@ -226,17 +226,17 @@ namespace TaobaoTools
                 MyIni inifile = new MyIni(settingpath);
                 if (inifile.ExistINIFile())
                 {
-                    pageid1 = MyLocker.DecryptDES(inifile.IniReadValue("config", "page1"),DesKey);
+                    pageid1 = MyLocker.DecryptDES(inifile.IniReadValue("config", "pageid1"),DesKey);
                     if (!IsPidRegex(pageid1))
                     {
                         pageid1 = "mm_00000001_0_0";
                     }
-                    pageid2 = MyLocker.DecryptDES(inifile.IniReadValue("config", "page2"),DesKey);
+                    pageid2 = MyLocker.DecryptDES(inifile.IniReadValue("config", "pageid2"),DesKey);
                     if (!IsPidRegex(pageid2))
                     {
                         pageid2 = "mm_00000002_0_0";
                     }
-                    pageid3 = MyLocker.DecryptDES(inifile.IniReadValue("config", "page3"), DesKey);
+                    pageid3 = MyLocker.DecryptDES(inifile.IniReadValue("config", "pageid3"), DesKey);
                     if (!IsPidRegex(pageid3))
                     {
                         pageid3 = "mm_00000003_0_0";
