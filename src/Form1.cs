@@ -723,7 +723,6 @@ namespace TaobaoTools
             if (listBox_wds.Items.Count < 1)
                 return;
             listBox_wds.ItemHeight = 20;//控制listbox的行高 
-            using (e.Graphics)
             {
                 Brush br = Brushes.Black;
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
