@@ -17,7 +17,7 @@ namespace TaobaoTools
 
         public string DiskID
         {
-            get { return readWmi("Win32_DiskDrive", "Model"); }
+            get { return readWmi("Win32_DiskDrive", "SerialNumber"); }
         }
 
         public string SystemType
