@@ -47,13 +47,7 @@ namespace TaobaoTools
             {
                 try
                 {
-                    foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
-                    {
-                        if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
-                        {
-                            return ni.GetPhysicalAddress().ToString();
-                        }
-                    }
+                    return upInterface().GetPhysicalAddress().ToString();
                 }
                 catch { }
                 return "unknown";
@@ -67,23 +61,30 @@ namespace TaobaoTools
             {
                 try
                 {
-                    foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+                    foreach (UnicastIPAddressInformation ip in upInterface().GetIPProperties().UnicastAddresses)
                     {
-                        if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                        if (ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
-                            foreach (UnicastIPAddressInformation ip in ni.GetIPProperties().UnicastAddresses)
-                            {
-                                if (ip.Address.AddressFamily == AddressFamily.InterNetwork)
-                                {
-                                    return ip.Address.ToString();
-                                }
-                            }
+                            return ip.Address.ToString();
                         }
                     }
                 }
                 catch { }
                 return "unknown";
             }
+        }
+
+        //第一块在用的网卡（不含回环）
+        private NetworkInterface upInterface()
+        {
+            foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                {
+                    return ni;
+                }
+            }
+            return null;
         }
 
         //从WMI读取一项属性
