@@ -141,7 +141,7 @@ namespace TaobaoTools
                     {
                         string[] infos = result.Split(new Char[] { ',' });
                         //设置弹窗信息
-                        if (Application.ProductVersion.CompareTo(infos[1]) < 0)
+                        if (new Version(Application.ProductVersion).CompareTo(new Version(infos[1])) < 0)
                         {
                             if (infos[2] == "1")
                             {
