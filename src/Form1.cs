@@ -421,23 +421,25 @@ namespace TaobaoTools
                 try
                 {
                     //加载历史记录
-                    StreamReader sr = new StreamReader(file);
-                    //反序加载，把最新的放到最上面
-                    ListBox lb = new ListBox();
-                    while (!sr.EndOfStream)
+                    using (StreamReader sr = new StreamReader(file))
                     {
-                        string ss = sr.ReadLine();
-                        ss = MyLocker.DecryptDES(ss, DesKey);
-                        lb.Items.Add(ss);
-                    }
-                    for (int i = lb.Items.Count - 1; i >= 0; i--)
-                    {
-                        if (!string.IsNullOrEmpty(lb.Items[i].ToString()))
+                        //反序加载，把最新的放到最上面
+                        ListBox lb = new ListBox();
+                        while (!sr.EndOfStream)
                         {
-                            listBox_wds.Items.Add(lb.Items[i]);
+                            string ss = sr.ReadLine();
+                            ss = MyLocker.DecryptDES(ss, DesKey);
+                            lb.Items.Add(ss);
                         }
+                        for (int i = lb.Items.Count - 1; i >= 0; i--)
+                        {
+                            if (!string.IsNullOrEmpty(lb.Items[i].ToString()))
+                            {
+                                listBox_wds.Items.Add(lb.Items[i]);
+                            }
+                        }
+                        sr.Close();
                     }
-                    sr.Close();
                 }
                 catch (Exception ex)
                 {
@@ -1622,27 +1624,29 @@ namespace TaobaoTools
                 if (File.Exists(file))
                 {
                     //加载历史记录
-                    StreamReader sr = new StreamReader(file);
-                    if (cb_history.Items.Count > 0)
+                    using (StreamReader sr = new StreamReader(file))
                     {
-                        dt_history.Rows.Clear();
-                    }
-
-                    while (!sr.EndOfStream)
-                    {
-                        DataRow iDr = dt_history.NewRow();
-
-                        string ss = sr.ReadLine();
-                        ss = MyLocker.DecryptDES(ss, DesKey);
-                        string[] vvv = ss.Split(new Char[] { ';' });
-                        if (vvv.Length == 2)
+                        if (cb_history.Items.Count > 0)
                         {
-                            iDr["text"] = HttpUtility.UrlDecode(vvv[0].ToString());
-                            iDr["code"] = vvv[1].ToString();
-                            dt_history.Rows.Add(iDr);
+                            dt_history.Rows.Clear();
                         }
+
+                        while (!sr.EndOfStream)
+                        {
+                            DataRow iDr = dt_history.NewRow();
+
+                            string ss = sr.ReadLine();
+                            ss = MyLocker.DecryptDES(ss, DesKey);
+                            string[] vvv = ss.Split(new Char[] { ';' });
+                            if (vvv.Length == 2)
+                            {
+                                iDr["text"] = HttpUtility.UrlDecode(vvv[0].ToString());
+                                iDr["code"] = vvv[1].ToString();
+                                dt_history.Rows.Add(iDr);
+                            }
+                        }
+                        sr.Close();
                     }
-                    sr.Close();
                 }
             }
             catch (Exception ex)
@@ -1922,16 +1926,18 @@ namespace TaobaoTools
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileInfo fileinfo = new FileInfo(openFileDialog1.FileName);
-                    StreamReader sr = new StreamReader(openFileDialog1.FileName.ToString());
-                    if (fileinfo.Extension.ToLower() == ".html" || fileinfo.Extension.ToLower() == ".htm")
+                    using (StreamReader sr = new StreamReader(openFileDialog1.FileName.ToString()))
                     {
-                        webBrowser2.DocumentText = sr.ReadToEnd();
+                        if (fileinfo.Extension.ToLower() == ".html" || fileinfo.Extension.ToLower() == ".htm")
+                        {
+                            webBrowser2.DocumentText = sr.ReadToEnd();
+                        }
+                        else if (fileinfo.Extension.ToLower() == ".tao")
+                        {
+                            webBrowser2.DocumentText = MyLocker.DecryptDES(sr.ReadToEnd(), DesKey);
+                        }
+                        sr.Close();
                     }
-                    else if (fileinfo.Extension.ToLower() == ".tao")
-                    {
-                        webBrowser2.DocumentText = MyLocker.DecryptDES(sr.ReadToEnd(), DesKey);
-                    }
-                    sr.Close();
                 }
                 gb_dingzhi1.Visible = false;
                 bt_page3_Reset.Visible = true;
