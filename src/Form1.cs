@@ -728,9 +728,9 @@ namespace TaobaoTools
             {
                 Brush br = Brushes.Black;
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                    e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(89, 186, 247)), e.Bounds);
+                    using (SolidBrush bg = new SolidBrush(Color.FromArgb(89, 186, 247))) e.Graphics.FillRectangle(bg, e.Bounds);
                 else
-                    e.Graphics.FillRectangle(new SolidBrush(listBox_wds.BackColor), e.Bounds);
+                    using (SolidBrush bg = new SolidBrush(listBox_wds.BackColor)) e.Graphics.FillRectangle(bg, e.Bounds);
                 //暂且默认都是黑色字体
                 e.Graphics.DrawString(listBox_wds.GetItemText(listBox_wds.Items[e.Index]), e.Font, br, e.Bounds.X, e.Bounds.Y);
                 e.DrawFocusRectangle();
