@@ -441,7 +441,7 @@ namespace TaobaoTools
                         sr.Close();
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     MessageBox.Show("历史记录出错，请清空历史再运行程序！", "提示！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -790,7 +790,7 @@ namespace TaobaoTools
         {
             string url = host + "/u/desktop/Version.aspx?softname=TaobaoTools&close=yes3&pcmd5=" + pcMd5 + "&querycount=" + querycount + "&clickcount=" + clickcount + "&clickcount_p2=" + clickcount_p2 + "&clickcount_p3=" + clickcount_p3;
             htmlcodeVar h = new htmlcodeVar(url, "utf-8");
-            string codetext = htmlcode.getHtml(h);
+            htmlcode.getHtml(h);
         }
 
         //catchhtml异步初始化
@@ -803,8 +803,7 @@ namespace TaobaoTools
         //执行多线程的操作
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker;
-            e.Result = htmlcode.getHtml((htmlcodeVar)(e.Argument));
+            e.Result = htmlcode.getHtml((htmlcodeVar)e.Argument);
         }
 
         //多线程操作完成后的处理
@@ -984,7 +983,7 @@ namespace TaobaoTools
                     write = false;
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
             StreamWriter file1 = File.AppendText(path2);
             try
             {
@@ -993,7 +992,7 @@ namespace TaobaoTools
                     file1.WriteLine(text);
                 }
             }
-            catch (Exception e) { }
+            catch (Exception) { }
             finally//结束写流
             {
                 file1.Flush();
@@ -1649,7 +1648,7 @@ namespace TaobaoTools
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("历史记录出错，请清空历史再运行程序！", "提示！", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -1865,7 +1864,7 @@ namespace TaobaoTools
                                 fs2.Seek(0, System.IO.SeekOrigin.Begin);
                                 fs2.Write(bb, 0, bb.Length);
                             }
-                            catch (System.IO.IOException ex)
+                            catch (System.IO.IOException)
                             {
                                 MessageBox.Show("在试图将已格式化的数据写入磁盘时发生错误，请检查是否具有相应权限！", "错误！", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -1897,7 +1896,7 @@ namespace TaobaoTools
                                 fs2.Seek(0, System.IO.SeekOrigin.Begin);
                                 fs2.Write(bb, 0, bb.Length);
                             }
-                            catch (System.IO.IOException ex)
+                            catch (System.IO.IOException)
                             {
                                 MessageBox.Show("在试图将已格式化的数据写入磁盘时发生错误，请检查是否具有相应权限！", "错误！", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -2182,12 +2181,12 @@ namespace TaobaoTools
                             {
                                 file1.WriteLine(lb.Items[i].ToString());
                             }
-                            catch (Exception ee) { }
+                            catch (Exception) { }
                         }
                         file1.Flush();
                         file1.Close();
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         MessageBox.Show("历史记录出错，请清空历史再运行程序！", "提示！", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
