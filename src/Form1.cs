@@ -46,7 +46,7 @@ namespace TaobaoTools
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            this.Text = "淘宝小助手 - V" + Application.ProductVersion.ToString() + " ";
+            this.Text = "淘宝小助手 - V" + Application.ProductVersion + " ";
             link_help.Links.Add(0, link_help.Text.Length, "http://microblog.example/ranktool");
             link_home.Links.Add(0, link_home.Text.Length, "http://ranktool.example/");
             pcMd5 = MyLocker.ToMD5(pc.CpuID + pc.DiskID + pc.MacAddress);
@@ -97,7 +97,7 @@ namespace TaobaoTools
         {
             try
             {
-                string url = host + "/u/desktop/Version.aspx?softname=TaobaoTools&V=" + Application.ProductVersion.ToString()
+                string url = host + "/u/desktop/Version.aspx?softname=TaobaoTools&V=" + Application.ProductVersion
                     + "&pcname=" + pc.ComputerName
                     + "&pcmd5=" + pcMd5
                     + "&cpu=" + pc.CpuID
@@ -362,7 +362,7 @@ namespace TaobaoTools
                 string[] aa;
                 aa = gccurrent.Split(new Char[] { ',' });
 
-                if (aa[2].ToString() == "0")
+                if (aa[2] == "0")
                 {
                     dr["dataid"] = aa[0];
                     dr["dataname"] = aa[1];
@@ -1307,7 +1307,7 @@ namespace TaobaoTools
                 string[] aa;
                 aa = gccurrent.Split(new Char[] { ',' });
                 DataRowView drv = (DataRowView)ckListBox_L1.Items[ckListBox_L1.SelectedIndex];
-                if (aa[2].ToString() == drv["dataid"].ToString())
+                if (aa[2] == drv["dataid"].ToString())
                 {
                     bool iNotExist = true;
                     for (int idx = 0; idx < dt2.Rows.Count; idx++)
@@ -1431,7 +1431,7 @@ namespace TaobaoTools
                     aa = gccurrent.Split(new Char[] { ',' });
 
                     DataRowView drv = (DataRowView)ckListBox_L2.Items[ckListBox_L2.SelectedIndex];
-                    if (aa[2].ToString() == drv["dataid"].ToString())
+                    if (aa[2] == drv["dataid"].ToString())
                     {
                         bool iNotExist = true;
                         for (int idx = 0; idx < dt3.Rows.Count; idx++)
@@ -1565,7 +1565,7 @@ namespace TaobaoTools
                 for (int idx = 0; idx < listBox1_page3.Items.Count; idx++)
                 {
                     DataRowView drv0 = (DataRowView)listBox1_page3.Items[idx];
-                    if (cs[0].ToString() == drv0["dataid"].ToString())
+                    if (cs[0] == drv0["dataid"].ToString())
                     {
                         basv = false;
                         break;
@@ -1574,10 +1574,10 @@ namespace TaobaoTools
                 if (basv)
                 {
                     dr = dt0.NewRow();
-                    dr["dataid"] = cs[0].ToString();
-                    dr["dataname"] = cs[1].ToString();
-                    dr["upid"] = cs[2].ToString();
-                    dr["levle"] = cs[3].ToString();
+                    dr["dataid"] = cs[0];
+                    dr["dataname"] = cs[1];
+                    dr["upid"] = cs[2];
+                    dr["levle"] = cs[3];
                     dt0.Rows.Add(dr);
                     c++;
                 }
@@ -1639,8 +1639,8 @@ namespace TaobaoTools
                             string[] vvv = ss.Split(new Char[] { ';' });
                             if (vvv.Length == 2)
                             {
-                                iDr["text"] = HttpUtility.UrlDecode(vvv[0].ToString());
-                                iDr["code"] = vvv[1].ToString();
+                                iDr["text"] = HttpUtility.UrlDecode(vvv[0]);
+                                iDr["code"] = vvv[1];
                                 dt_history.Rows.Add(iDr);
                             }
                         }
@@ -1668,7 +1668,7 @@ namespace TaobaoTools
                     {
                         dt0.Clear();
                         //榜单类型
-                        if (codes[0].ToString() == "false")
+                        if (codes[0] == "false")
                         {
                             rb_page3_topType_hot.Checked = true;
                         }
@@ -1677,11 +1677,11 @@ namespace TaobaoTools
                             rb_page3_topType_up.Checked = true;
                         }
                         //商品类型
-                        if (codes[1].ToString() == "all")
+                        if (codes[1] == "all")
                         {
                             rb_goodsFilter_All.Checked = true;
                         }
-                        else if (codes[1].ToString() == "b2c")
+                        else if (codes[1] == "b2c")
                         {
                             rb_goodsFilter_B2C.Checked = true;
                         }
@@ -1702,7 +1702,7 @@ namespace TaobaoTools
                                 string[] aa;
                                 aa = gccurrent.Split(new Char[] { ',' });
 
-                                if (aa[0].ToString() == codes[i].ToString())
+                                if (aa[0] == codes[i])
                                 {
                                     iDr["dataid"] = aa[0];
                                     iDr["dataname"] = aa[1];
@@ -1850,7 +1850,7 @@ namespace TaobaoTools
 
                     if (this.saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        using (System.IO.FileStream fs2 = (System.IO.FileStream)this.saveFileDialog1.OpenFile())
+                        using (System.IO.Stream fs2 = this.saveFileDialog1.OpenFile())
                         {
                             try
                             {
@@ -1883,7 +1883,7 @@ namespace TaobaoTools
 
                     if (this.saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        using (System.IO.FileStream fs2 = (System.IO.FileStream)this.saveFileDialog1.OpenFile())
+                        using (System.IO.Stream fs2 = this.saveFileDialog1.OpenFile())
                         {
                             try
                             {
@@ -1925,7 +1925,7 @@ namespace TaobaoTools
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     FileInfo fileinfo = new FileInfo(openFileDialog1.FileName);
-                    using (StreamReader sr = new StreamReader(openFileDialog1.FileName.ToString()))
+                    using (StreamReader sr = new StreamReader(openFileDialog1.FileName))
                     {
                         if (fileinfo.Extension.ToLower() == ".html" || fileinfo.Extension.ToLower() == ".htm")
                         {
@@ -2278,7 +2278,7 @@ namespace TaobaoTools
 
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string savefilepath = this.saveFileDialog1.FileName.ToString();
+                string savefilepath = this.saveFileDialog1.FileName;
                 if (this.saveFileDialog1.FilterIndex == 1 || this.saveFileDialog1.FilterIndex == 4)
                 {
                     //保存搜集到的内容
