@@ -359,8 +359,7 @@ namespace TaobaoTools
             while (!string.IsNullOrEmpty(gccurrent))
             {
                 dr = dt1.NewRow();
-                string[] aa;
-                aa = gccurrent.Split(new Char[] { ',' });
+                string[] aa = gccurrent.Split(new Char[] { ',' });
 
                 if (aa[2] == "0")
                 {
@@ -616,8 +615,7 @@ namespace TaobaoTools
                     string src = sr.ReadToEnd();
 
                     Regex regex = new Regex(@"<md5>([\s\S]+)</md5><time>([\s\S]+)</time><src>([\s\S]+)</src>");
-                    MatchCollection matches;
-                    matches = regex.Matches(src);
+                    MatchCollection matches = regex.Matches(src);
                     if (matches.Count > 0)
                     {
                         string v_oldmd5 = matches[0].Groups[1].Value;
@@ -1241,7 +1239,7 @@ namespace TaobaoTools
                 {
                     if (ckListBox_L1.GetItemChecked(e.Index))
                     {
-                        DataRowView drv = (DataRowView)ckListBox_L1.Items[e.Index]; ;
+                        DataRowView drv = (DataRowView)ckListBox_L1.Items[e.Index];
                         for (int idx = 0; idx < listBox1_page3.Items.Count; idx++)
                         {
                             DataRowView drv0 = (DataRowView)listBox1_page3.Items[idx];
@@ -1304,8 +1302,7 @@ namespace TaobaoTools
             while (!string.IsNullOrEmpty(gccurrent))
             {
                 dr = dt2.NewRow();
-                string[] aa;
-                aa = gccurrent.Split(new Char[] { ',' });
+                string[] aa = gccurrent.Split(new Char[] { ',' });
                 DataRowView drv = (DataRowView)ckListBox_L1.Items[ckListBox_L1.SelectedIndex];
                 if (aa[2] == drv["dataid"].ToString())
                 {
@@ -1427,8 +1424,7 @@ namespace TaobaoTools
                 if (ckListBox_L2.SelectedIndex >= 0)
                 {
                     dr = dt3.NewRow();
-                    string[] aa;
-                    aa = gccurrent.Split(new Char[] { ',' });
+                    string[] aa = gccurrent.Split(new Char[] { ',' });
 
                     DataRowView drv = (DataRowView)ckListBox_L2.Items[ckListBox_L2.SelectedIndex];
                     if (aa[2] == drv["dataid"].ToString())
@@ -1699,8 +1695,7 @@ namespace TaobaoTools
                             while (!string.IsNullOrEmpty(gccurrent))
                             {
                                 DataRow iDr = dt0.NewRow();
-                                string[] aa;
-                                aa = gccurrent.Split(new Char[] { ',' });
+                                string[] aa = gccurrent.Split(new Char[] { ',' });
 
                                 if (aa[0] == codes[i])
                                 {
@@ -2296,8 +2291,7 @@ namespace TaobaoTools
                             string src = sr.ReadToEnd();
 
                             Regex regex = new Regex(@"<md5>([\s\S]+)</md5><time>([\s\S]+)</time><src>([\s\S]+)</src>");
-                            MatchCollection matches;
-                            matches = regex.Matches(src);
+                            MatchCollection matches = regex.Matches(src);
                             if (matches.Count > 0)
                             {
                                 string v_oldmd5 = matches[0].Groups[1].Value;
