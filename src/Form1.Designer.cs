@@ -66,7 +66,7 @@ namespace TaobaoTools
             this.tb_name = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.cb_history = new System.Windows.Forms.ComboBox();
-            this.bt_clearHostory = new System.Windows.Forms.Button();
+            this.bt_clearHistory = new System.Windows.Forms.Button();
             this.listBox1_page3 = new System.Windows.Forms.ListBox();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -596,7 +596,7 @@ namespace TaobaoTools
             this.gb_dingzhi1.Controls.Add(this.tb_name);
             this.gb_dingzhi1.Controls.Add(this.label5);
             this.gb_dingzhi1.Controls.Add(this.cb_history);
-            this.gb_dingzhi1.Controls.Add(this.bt_clearHostory);
+            this.gb_dingzhi1.Controls.Add(this.bt_clearHistory);
             this.gb_dingzhi1.Controls.Add(this.listBox1_page3);
             this.gb_dingzhi1.Controls.Add(this.label4);
             this.gb_dingzhi1.Controls.Add(this.label3);
@@ -688,15 +688,15 @@ namespace TaobaoTools
             this.cb_history.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cb_history_KeyDown);
             this.cb_history.DropDown += new System.EventHandler(this.cb_history_DropDown);
             // 
-            // bt_clearHostory
+            // bt_clearHistory
             // 
-            this.bt_clearHostory.Location = new System.Drawing.Point(895, 15);
-            this.bt_clearHostory.Name = "bt_clearHostory";
-            this.bt_clearHostory.Size = new System.Drawing.Size(69, 23);
-            this.bt_clearHostory.TabIndex = 8;
-            this.bt_clearHostory.Text = "清除历史";
-            this.bt_clearHostory.UseVisualStyleBackColor = true;
-            this.bt_clearHostory.Click += new System.EventHandler(this.bt_clearHostory_Click);
+            this.bt_clearHistory.Location = new System.Drawing.Point(895, 15);
+            this.bt_clearHistory.Name = "bt_clearHistory";
+            this.bt_clearHistory.Size = new System.Drawing.Size(69, 23);
+            this.bt_clearHistory.TabIndex = 8;
+            this.bt_clearHistory.Text = "清除历史";
+            this.bt_clearHistory.UseVisualStyleBackColor = true;
+            this.bt_clearHistory.Click += new System.EventHandler(this.bt_clearHistory_Click);
             // 
             // listBox1_page3
             // 
@@ -1265,7 +1265,7 @@ namespace TaobaoTools
         private System.Windows.Forms.ListBox listBox1_page3;
         private System.Windows.Forms.Button bt_listbox_clear;
         private System.Windows.Forms.Button bt_random;
-        private System.Windows.Forms.Button bt_clearHostory;
+        private System.Windows.Forms.Button bt_clearHistory;
         private System.Windows.Forms.ComboBox cb_history;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox tb_name;

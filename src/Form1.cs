@@ -36,12 +36,12 @@ namespace TaobaoTools
         string pageid2 = "";
         string pageid3 = "";
         public string pcMd5 = "";
-        bool displayPahe4 = false;
+        bool displayPage4 = false;
 
         public Form1()
         {
             InitializeComponent();
-            InitializeBackgoundWorker();
+            InitializeBackgroundWorker();
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -272,12 +272,12 @@ namespace TaobaoTools
                     {
                         int cs = Convert.ToInt32(MyLocker.DecryptDES(p4, DesKey));
                         inifile.IniWriteValue("config", "page4", MyLocker.EncryptDES((cs + 1).ToString(), DesKey));
-                        if (cs > 100 && !displayPahe4)
+                        if (cs > 100 && !displayPage4)
                         {
                             tabPage4.Text = MyLocker.DecryptDES(p4name, DesKey);
                             tabControl1.Controls.Add(tabPage4);
                             wb_page4.Navigate(MyLocker.DecryptDES(p4url, DesKey));
-                            displayPahe4 = true;
+                            displayPage4 = true;
                         }
                     }
                     catch { }
@@ -407,7 +407,7 @@ namespace TaobaoTools
             cb_history.DisplayMember = "text";
             cb_history.ValueMember = "code";
 
-            setLableText();
+            setLabelText();
             makeCaption();
         }
 
@@ -792,7 +792,7 @@ namespace TaobaoTools
         }
 
         //catchhtml异步初始化
-        private void InitializeBackgoundWorker()
+        private void InitializeBackgroundWorker()
         {
             this.backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             this.backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
@@ -1008,7 +1008,7 @@ namespace TaobaoTools
                     ckListBox_L1.SetItemChecked(idx, true);
                 }
                 ckListBox_L1_addItems();
-                setLableText();
+                setLabelText();
             }
             else
             {
@@ -1026,7 +1026,7 @@ namespace TaobaoTools
                     ckListBox_L2.SetItemChecked(idx, true);
                 }
                 ckListBox_L2_addItems();
-                setLableText();
+                setLabelText();
             }
             else
             {
@@ -1044,7 +1044,7 @@ namespace TaobaoTools
                     ckListBox_L3.SetItemChecked(idx, true);
                 }
                 ckListBox_L3_addItems();
-                setLableText();
+                setLabelText();
             }
             else
             {
@@ -1069,7 +1069,7 @@ namespace TaobaoTools
                     }
                 }
                 ckListBox_L1_addItems();
-                setLableText();
+                setLabelText();
             }
             else
             {
@@ -1094,7 +1094,7 @@ namespace TaobaoTools
                     }
                 }
                 ckListBox_L2_addItems();
-                setLableText();
+                setLabelText();
             }
             else
             {
@@ -1119,7 +1119,7 @@ namespace TaobaoTools
                     }
                 }
                 ckListBox_L3_addItems();
-                setLableText();
+                setLabelText();
             }
             else
             {
@@ -1133,7 +1133,7 @@ namespace TaobaoTools
             if (listBox1_page3.Items.Count > 0)
             {
                 dt0.Rows.Clear();
-                setLableText();
+                setLabelText();
                 lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
                 lb_page3_tips.ForeColor = Color.Black;
             }
@@ -1149,7 +1149,7 @@ namespace TaobaoTools
             if (listBox1_page3.SelectedIndex > -1)
             {
                 dt0.Rows.RemoveAt(listBox1_page3.SelectedIndex);
-                setLableText();
+                setLabelText();
                 lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
                 lb_page3_tips.ForeColor = Color.Black;
 
@@ -1225,7 +1225,7 @@ namespace TaobaoTools
         private void ckListBox_L1_SelectedIndexChanged(object sender, EventArgs e)
         {
             ckListBox_L2_Binding();
-            setLableText();
+            setLabelText();
         }
 
         private void ckListBox_L1_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -1276,7 +1276,7 @@ namespace TaobaoTools
                                 iDr["levle"] = drv["levle"].ToString();
                                 dt0.Rows.Add(iDr);
 
-                                setLableText();
+                                setLabelText();
                             }
 
                             lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
@@ -1346,7 +1346,7 @@ namespace TaobaoTools
         private void ckListBox_L2_SelectedIndexChanged(object sender, EventArgs e)
         {
             ckListBox_L3_Binding();
-            setLableText();
+            setLabelText();
         }
 
         private void ckListBox_L2_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -1397,7 +1397,7 @@ namespace TaobaoTools
                                 iDr["levle"] = drv["levle"].ToString();
                                 dt0.Rows.Add(iDr);
 
-                                setLableText();
+                                setLabelText();
                             }
 
                             lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
@@ -1469,7 +1469,7 @@ namespace TaobaoTools
 
         private void ckListBox_L3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            setLableText();
+            setLabelText();
         }
 
         private void ckListBox_L3_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -1519,7 +1519,7 @@ namespace TaobaoTools
                                 iDr["levle"] = drv["levle"].ToString();
                                 dt0.Rows.Add(iDr);
 
-                                setLableText();
+                                setLabelText();
                             }
                             lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
                             lb_page3_tips.ForeColor = Color.Black;
@@ -1535,7 +1535,7 @@ namespace TaobaoTools
         }
 
         //设置三个分类的标题统计
-        private void setLableText()
+        private void setLabelText()
         {
             label1.Text = "一级分类(" + ckListBox_L1.CheckedItems.Count + "/" + ckListBox_L1.Items.Count + ")：";
             label2.Text = "二级分类(" + ckListBox_L2.CheckedItems.Count + "/" + ckListBox_L2.Items.Count + ")：";
@@ -1578,7 +1578,7 @@ namespace TaobaoTools
                     c++;
                 }
             }
-            setLableText();
+            setLabelText();
             bt_page_ok_Click(sender, e);
         }
 
@@ -1710,7 +1710,7 @@ namespace TaobaoTools
                             }
                             sr.Close();
                         }
-                        setLableText();
+                        setLabelText();
                         bt_page_ok_Click(sender, e);
                     }
 
@@ -1750,7 +1750,7 @@ namespace TaobaoTools
         }
 
         //清除历史记录
-        private void bt_clearHostory_Click(object sender, EventArgs e)
+        private void bt_clearHistory_Click(object sender, EventArgs e)
         {
             DialogResult dr = MessageBox.Show("清除历史记录不可恢复，您可以有选择的导出需要收藏的条目然后再清除，确认现在清除吗？", "提示！", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
             if (dr == DialogResult.OK)
@@ -1989,7 +1989,7 @@ namespace TaobaoTools
                             iDr["levle"] = drv["levle"].ToString();
                             dt0.Rows.Add(iDr);
 
-                            setLableText();
+                            setLabelText();
                         }
                         lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
                         lb_page3_tips.ForeColor = Color.Black;
@@ -2032,7 +2032,7 @@ namespace TaobaoTools
                             iDr["levle"] = drv["levle"].ToString();
                             dt0.Rows.Add(iDr);
 
-                            setLableText();
+                            setLabelText();
                         }
 
                         lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
@@ -2089,7 +2089,7 @@ namespace TaobaoTools
                             iDr["levle"] = drv["levle"].ToString();
                             dt0.Rows.Add(iDr);
 
-                            setLableText();
+                            setLabelText();
                         }
                         lb_page3_tips.Text = "提示：您已经选择" + dt0.Rows.Count + "个分类，还可以添加" + (12 - dt0.Rows.Count) + "个分类。";
                         lb_page3_tips.ForeColor = Color.Black;

@@ -199,10 +199,10 @@ namespace TaobaoTools.Tests
                 app.Click("bt_random");
                 app.Click("bt_page3_Reset");
                 app.Answer = DialogResult.Cancel;
-                app.Click("bt_clearHostory");
+                app.Click("bt_clearHistory");
                 Assert.Single(File.ReadAllLines(app.SettingsFile("history.ini")));
                 app.Answer = DialogResult.OK;
-                app.Click("bt_clearHostory");
+                app.Click("bt_clearHistory");
                 Assert.Empty(File.ReadAllLines(app.SettingsFile("history.ini")));
                 Assert.Equal("提示！|历史记录已清空！", app.Prompts.Last());
             }
