@@ -359,14 +359,14 @@ namespace TaobaoTools
             while (!string.IsNullOrEmpty(gccurrent))
             {
                 dr = dt1.NewRow();
-                string[] aa = gccurrent.Split(new Char[] { ',' });
+                string[] gcfields = gccurrent.Split(new Char[] { ',' });
 
-                if (aa[2] == "0")
+                if (gcfields[2] == "0")
                 {
-                    dr["dataid"] = aa[0];
-                    dr["dataname"] = aa[1];
-                    dr["upid"] = aa[2];
-                    dr["levle"] = aa[3];
+                    dr["dataid"] = gcfields[0];
+                    dr["dataname"] = gcfields[1];
+                    dr["upid"] = gcfields[2];
+                    dr["levle"] = gcfields[3];
                     dt1.Rows.Add(dr);
                 }
 
@@ -1302,14 +1302,14 @@ namespace TaobaoTools
             while (!string.IsNullOrEmpty(gccurrent))
             {
                 dr = dt2.NewRow();
-                string[] aa = gccurrent.Split(new Char[] { ',' });
+                string[] gcfields = gccurrent.Split(new Char[] { ',' });
                 DataRowView drv = (DataRowView)ckListBox_L1.Items[ckListBox_L1.SelectedIndex];
-                if (aa[2] == drv["dataid"].ToString())
+                if (gcfields[2] == drv["dataid"].ToString())
                 {
                     bool iNotExist = true;
                     for (int idx = 0; idx < dt2.Rows.Count; idx++)
                     {
-                        if (dt2.Rows[idx][0].ToString() == aa[0])
+                        if (dt2.Rows[idx][0].ToString() == gcfields[0])
                         {
                             iNotExist = false;
                             break;
@@ -1317,10 +1317,10 @@ namespace TaobaoTools
                     }
                     if (iNotExist)
                     {
-                        dr["dataid"] = aa[0];
-                        dr["dataname"] = aa[1];
-                        dr["upid"] = aa[2];
-                        dr["levle"] = aa[3];
+                        dr["dataid"] = gcfields[0];
+                        dr["dataname"] = gcfields[1];
+                        dr["upid"] = gcfields[2];
+                        dr["levle"] = gcfields[3];
                         dt2.Rows.Add(dr);
                     }
                 }
@@ -1424,15 +1424,15 @@ namespace TaobaoTools
                 if (ckListBox_L2.SelectedIndex >= 0)
                 {
                     dr = dt3.NewRow();
-                    string[] aa = gccurrent.Split(new Char[] { ',' });
+                    string[] gcfields = gccurrent.Split(new Char[] { ',' });
 
                     DataRowView drv = (DataRowView)ckListBox_L2.Items[ckListBox_L2.SelectedIndex];
-                    if (aa[2] == drv["dataid"].ToString())
+                    if (gcfields[2] == drv["dataid"].ToString())
                     {
                         bool iNotExist = true;
                         for (int idx = 0; idx < dt3.Rows.Count; idx++)
                         {
-                            if (dt3.Rows[idx][0].ToString() == aa[0])
+                            if (dt3.Rows[idx][0].ToString() == gcfields[0])
                             {
                                 iNotExist = false;
                                 break;
@@ -1440,10 +1440,10 @@ namespace TaobaoTools
                         }
                         if (iNotExist)
                         {
-                            dr["dataid"] = aa[0];
-                            dr["dataname"] = aa[1];
-                            dr["upid"] = aa[2];
-                            dr["levle"] = aa[3];
+                            dr["dataid"] = gcfields[0];
+                            dr["dataname"] = gcfields[1];
+                            dr["upid"] = gcfields[2];
+                            dr["levle"] = gcfields[3];
                             dt3.Rows.Add(dr);
                         }
                     }
@@ -1548,32 +1548,32 @@ namespace TaobaoTools
         //随机选择12个分类
         private void bt_random_Click(object sender, EventArgs e)
         {
-            string[] gcc =gcat.Split(new Char[] { '\r' });
+            string[] gclines =gcat.Split(new Char[] { '\r' });
             Random rd = new Random();
             dt0.Rows.Clear();
             DataRow dr;
             int c = 0;
             while (c < 12 && listBox1_page3.Items.Count < 12)
             {
-                string a = gcc[rd.Next(gcc.Length - 1)].Trim();
-                string[] cs = a.Split(new Char[] { ',' });
-                bool basv=true;
+                string gcline = gclines[rd.Next(gclines.Length - 1)].Trim();
+                string[] gcfields = gcline.Split(new Char[] { ',' });
+                bool iNotExist=true;
                 for (int idx = 0; idx < listBox1_page3.Items.Count; idx++)
                 {
                     DataRowView drv0 = (DataRowView)listBox1_page3.Items[idx];
-                    if (cs[0] == drv0["dataid"].ToString())
+                    if (gcfields[0] == drv0["dataid"].ToString())
                     {
-                        basv = false;
+                        iNotExist = false;
                         break;
                     }
                 }
-                if (basv)
+                if (iNotExist)
                 {
                     dr = dt0.NewRow();
-                    dr["dataid"] = cs[0];
-                    dr["dataname"] = cs[1];
-                    dr["upid"] = cs[2];
-                    dr["levle"] = cs[3];
+                    dr["dataid"] = gcfields[0];
+                    dr["dataname"] = gcfields[1];
+                    dr["upid"] = gcfields[2];
+                    dr["levle"] = gcfields[3];
                     dt0.Rows.Add(dr);
                     c++;
                 }
@@ -1632,11 +1632,11 @@ namespace TaobaoTools
 
                             string ss = sr.ReadLine();
                             ss = MyLocker.DecryptDES(ss, DesKey);
-                            string[] vvv = ss.Split(new Char[] { ';' });
-                            if (vvv.Length == 2)
+                            string[] textCode = ss.Split(new Char[] { ';' });
+                            if (textCode.Length == 2)
                             {
-                                iDr["text"] = HttpUtility.UrlDecode(vvv[0]);
-                                iDr["code"] = vvv[1];
+                                iDr["text"] = HttpUtility.UrlDecode(textCode[0]);
+                                iDr["code"] = textCode[1];
                                 dt_history.Rows.Add(iDr);
                             }
                         }
@@ -1695,14 +1695,14 @@ namespace TaobaoTools
                             while (!string.IsNullOrEmpty(gccurrent))
                             {
                                 DataRow iDr = dt0.NewRow();
-                                string[] aa = gccurrent.Split(new Char[] { ',' });
+                                string[] gcfields = gccurrent.Split(new Char[] { ',' });
 
-                                if (aa[0] == codes[i])
+                                if (gcfields[0] == codes[i])
                                 {
-                                    iDr["dataid"] = aa[0];
-                                    iDr["dataname"] = aa[1];
-                                    iDr["upid"] = aa[2];
-                                    iDr["levle"] = aa[3];
+                                    iDr["dataid"] = gcfields[0];
+                                    iDr["dataname"] = gcfields[1];
+                                    iDr["upid"] = gcfields[2];
+                                    iDr["levle"] = gcfields[3];
                                     dt0.Rows.Add(iDr);
                                 }
 
@@ -1735,8 +1735,8 @@ namespace TaobaoTools
                     for (int i = 0; i < dt_history.Rows.Count; i++)
                     {
                         DataRowView drv = (DataRowView)cb_history.Items[i];
-                        string sss = HttpUtility.UrlEncode(drv["text"].ToString()) + ";" + drv["code"].ToString();
-                        sw.WriteLine(MyLocker.EncryptDES(sss, DesKey));
+                        string hisline = HttpUtility.UrlEncode(drv["text"].ToString()) + ";" + drv["code"].ToString();
+                        sw.WriteLine(MyLocker.EncryptDES(hisline, DesKey));
                     }
                 }
                 else

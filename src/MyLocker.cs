@@ -10,7 +10,7 @@ namespace TaobaoTools
     public static class MyLocker
     {
         //DES的固定向量
-        private static byte[] Keys = { 0x12, 0x34, 0x56, 0x78, 0x90, 0xAB, 0xCD, 0xEF };
+        private static byte[] IV = { 0x12, 0x34, 0x56, 0x78, 0x90, 0xAB, 0xCD, 0xEF };
 
         //取字符串的MD5（32位十六进制）
         public static string ToMD5(string text)
@@ -28,7 +28,7 @@ namespace TaobaoTools
         public static string EncryptDES(string text, string key)
         {
             byte[] data = Encoding.UTF8.GetBytes(text);
-            ICryptoTransform ct = new DESCryptoServiceProvider().CreateEncryptor(Encoding.UTF8.GetBytes(key.Substring(0, 8)), Keys);
+            ICryptoTransform ct = new DESCryptoServiceProvider().CreateEncryptor(Encoding.UTF8.GetBytes(key.Substring(0, 8)), IV);
             return Convert.ToBase64String(ct.TransformFinalBlock(data, 0, data.Length));
         }
 
@@ -38,7 +38,7 @@ namespace TaobaoTools
             try
             {
                 byte[] data = Convert.FromBase64String(text);
-                ICryptoTransform ct = new DESCryptoServiceProvider().CreateDecryptor(Encoding.UTF8.GetBytes(key.Substring(0, 8)), Keys);
+                ICryptoTransform ct = new DESCryptoServiceProvider().CreateDecryptor(Encoding.UTF8.GetBytes(key.Substring(0, 8)), IV);
                 return Encoding.UTF8.GetString(ct.TransformFinalBlock(data, 0, data.Length));
             }
             catch
