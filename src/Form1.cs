@@ -173,13 +173,13 @@ namespace TaobaoTools
                     }
 
                     //提取节点内容
-                    string regestr_o = "<b>([\\s\\S]+)</b>";
-                    string result_open = htmlcode.catchArea(src, regestr_o);
+                    string regexstr_o = "<b>([\\s\\S]+)</b>";
+                    string result_open = htmlcode.catchArea(src, regexstr_o);
                     result_open = htmlcode.delHtml(result_open);
 
-                    string regestr_v = "<config>([\\s\\S]+)</config>";
-                    string result_version = htmlcode.catchArea(src, regestr_v);
-                    result_version = htmlcode.delHtml(result_version);
+                    string regexstr_config = "<config>([\\s\\S]+)</config>";
+                    string result_config = htmlcode.catchArea(src, regexstr_config);
+                    result_config = htmlcode.delHtml(result_config);
 
                     //填充本地配置文件
                     string settingpath = path + "\\config.ini";
@@ -190,12 +190,12 @@ namespace TaobaoTools
                         ////写配置文件
                         try
                         {
-                            string[] kvs = result_version.Split(new Char[] { ';' });
-                            foreach (string var in kvs)
+                            string[] kvs = result_config.Split(new Char[] { ';' });
+                            foreach (string kvstr in kvs)
                             {
-                                if (!string.IsNullOrEmpty(var))
+                                if (!string.IsNullOrEmpty(kvstr))
                                 {
-                                    string[] kv = var.Split(new Char[] { ',' });
+                                    string[] kv = kvstr.Split(new Char[] { ',' });
                                     if (kv.Length == 3)
                                     {
                                         inifile.IniWriteValue(kv[0].Trim(), kv[1].Trim(), MyLocker.EncryptDES(kv[2].Trim(), DesKey));
@@ -475,8 +475,8 @@ namespace TaobaoTools
         private void submit_Click_work(string wd)
         {
             //提取节点内容
-            string regestr_tl = "<title>([\\s\\S]+)</title>";
-            wd = htmlcode.catchArea(wd, regestr_tl);
+            string regexstr_tl = "<title>([\\s\\S]+)</title>";
+            wd = htmlcode.catchArea(wd, regexstr_tl);
             wd = htmlcode.delHtml(wd);
             if (wd != "badword")
             {
@@ -533,19 +533,19 @@ namespace TaobaoTools
         private void listBox_wds_Click_work(string codeText)
         {
             //提取节点内容
-            string regestr_c = "<tbody>([\\s\\S]+)</tbody>";
-            codeText = htmlcode.catchArea(codeText, regestr_c);
+            string regexstr_c = "<tbody>([\\s\\S]+)</tbody>";
+            codeText = htmlcode.catchArea(codeText, regexstr_c);
             if (!string.IsNullOrEmpty(codeText))
             {
                 //循环每个td块取数据并显示
                 string[] codes = Regex.Split(codeText, "</tr>", RegexOptions.IgnoreCase);
                 List<item> sitems = new List<item>();
                 int no = 0;
-                foreach (string var in codes)
+                foreach (string row in codes)
                 {
-                    if (!string.IsNullOrEmpty(var))
+                    if (!string.IsNullOrEmpty(row))
                     {
-                        MatchCollection matches = htmlcode.catchWords(var);
+                        MatchCollection matches = htmlcode.catchWords(row);
 
                         item sitem = new item();
                         if (matches.Count > 0)
