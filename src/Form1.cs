@@ -312,7 +312,7 @@ namespace TaobaoTools
             DataColumn gccolupid1 = dt3.Columns.Add("upid", typeof(string));
             gccolupid1.AllowDBNull = false;
             gccolupid1.Unique = false;
-            DataColumn gccollevel1 = dt3.Columns.Add("levle", typeof(string));
+            DataColumn gccollevel1 = dt3.Columns.Add("level", typeof(string));
             gccollevel1.AllowDBNull = false;
             gccollevel1.Unique = false;
             ckListBox_L3.DataSource = dt3;
@@ -328,7 +328,7 @@ namespace TaobaoTools
             DataColumn gccolupid2 = dt2.Columns.Add("upid", typeof(string));
             gccolupid2.AllowDBNull = false;
             gccolupid2.Unique = false;
-            DataColumn gccollevel2 = dt2.Columns.Add("levle", typeof(string));
+            DataColumn gccollevel2 = dt2.Columns.Add("level", typeof(string));
             gccollevel2.AllowDBNull = false;
             gccollevel2.Unique = false;
             ckListBox_L2.DataSource = dt2;
@@ -348,7 +348,7 @@ namespace TaobaoTools
             DataColumn gccolupid = dt1.Columns.Add("upid", typeof(string));
             gccolupid.AllowDBNull = false;
             gccolupid.Unique = false;
-            DataColumn gccollevel = dt1.Columns.Add("levle", typeof(string));
+            DataColumn gccollevel = dt1.Columns.Add("level", typeof(string));
             gccollevel.AllowDBNull = false;
             gccollevel.Unique = false;
 
@@ -366,7 +366,7 @@ namespace TaobaoTools
                     dr["dataid"] = gcfields[0];
                     dr["dataname"] = gcfields[1];
                     dr["upid"] = gcfields[2];
-                    dr["levle"] = gcfields[3];
+                    dr["level"] = gcfields[3];
                     dt1.Rows.Add(dr);
                 }
 
@@ -388,7 +388,7 @@ namespace TaobaoTools
             DataColumn dc2 = dt0.Columns.Add("upid", typeof(string));
             gccolupid.AllowDBNull = false;
             gccolupid.Unique = false;
-            DataColumn dc3 = dt0.Columns.Add("levle", typeof(string));
+            DataColumn dc3 = dt0.Columns.Add("level", typeof(string));
             gccollevel.AllowDBNull = false;
             gccollevel.Unique = false;
 
@@ -1173,7 +1173,7 @@ namespace TaobaoTools
                     iDr["dataid"] = drv["dataid"].ToString();
                     iDr["dataname"] = drv["dataname"].ToString();
                     iDr["upid"] = drv["upid"].ToString();
-                    iDr["levle"] = drv["levle"].ToString();
+                    iDr["level"] = drv["level"].ToString();
                     //先删除当前选中项
                     dt0.Rows.RemoveAt(idx);
                     dt0.Rows.InsertAt(iDr, idx - 1);
@@ -1204,7 +1204,7 @@ namespace TaobaoTools
                     iDr["dataid"] = drv["dataid"].ToString();
                     iDr["dataname"] = drv["dataname"].ToString();
                     iDr["upid"] = drv["upid"].ToString();
-                    iDr["levle"] = drv["levle"].ToString();
+                    iDr["level"] = drv["level"].ToString();
                     //先删除当前选中项
                     dt0.Rows.RemoveAt(idx);
                     dt0.Rows.InsertAt(iDr, idx + 1);
@@ -1273,7 +1273,7 @@ namespace TaobaoTools
                                 iDr["dataid"] = drv["dataid"].ToString();
                                 iDr["dataname"] = drv["dataname"].ToString();
                                 iDr["upid"] = drv["upid"].ToString();
-                                iDr["levle"] = drv["levle"].ToString();
+                                iDr["level"] = drv["level"].ToString();
                                 dt0.Rows.Add(iDr);
 
                                 setLabelText();
@@ -1320,7 +1320,7 @@ namespace TaobaoTools
                         dr["dataid"] = gcfields[0];
                         dr["dataname"] = gcfields[1];
                         dr["upid"] = gcfields[2];
-                        dr["levle"] = gcfields[3];
+                        dr["level"] = gcfields[3];
                         dt2.Rows.Add(dr);
                     }
                 }
@@ -1394,7 +1394,7 @@ namespace TaobaoTools
                                 iDr["dataid"] = drv["dataid"].ToString();
                                 iDr["dataname"] = drv["dataname"].ToString();
                                 iDr["upid"] = drv["upid"].ToString();
-                                iDr["levle"] = drv["levle"].ToString();
+                                iDr["level"] = drv["level"].ToString();
                                 dt0.Rows.Add(iDr);
 
                                 setLabelText();
@@ -1443,7 +1443,7 @@ namespace TaobaoTools
                             dr["dataid"] = gcfields[0];
                             dr["dataname"] = gcfields[1];
                             dr["upid"] = gcfields[2];
-                            dr["levle"] = gcfields[3];
+                            dr["level"] = gcfields[3];
                             dt3.Rows.Add(dr);
                         }
                     }
@@ -1516,7 +1516,7 @@ namespace TaobaoTools
                                 iDr["dataid"] = drv["dataid"].ToString();
                                 iDr["dataname"] = drv["dataname"].ToString();
                                 iDr["upid"] = drv["upid"].ToString();
-                                iDr["levle"] = drv["levle"].ToString();
+                                iDr["level"] = drv["level"].ToString();
                                 dt0.Rows.Add(iDr);
 
                                 setLabelText();
@@ -1573,7 +1573,7 @@ namespace TaobaoTools
                     dr["dataid"] = gcfields[0];
                     dr["dataname"] = gcfields[1];
                     dr["upid"] = gcfields[2];
-                    dr["levle"] = gcfields[3];
+                    dr["level"] = gcfields[3];
                     dt0.Rows.Add(dr);
                     c++;
                 }
@@ -1702,7 +1702,7 @@ namespace TaobaoTools
                                     iDr["dataid"] = gcfields[0];
                                     iDr["dataname"] = gcfields[1];
                                     iDr["upid"] = gcfields[2];
-                                    iDr["levle"] = gcfields[3];
+                                    iDr["level"] = gcfields[3];
                                     dt0.Rows.Add(iDr);
                                 }
 
@@ -1986,7 +1986,7 @@ namespace TaobaoTools
                             iDr["dataid"] = drv["dataid"].ToString();
                             iDr["dataname"] = drv["dataname"].ToString();
                             iDr["upid"] = drv["upid"].ToString();
-                            iDr["levle"] = drv["levle"].ToString();
+                            iDr["level"] = drv["level"].ToString();
                             dt0.Rows.Add(iDr);
 
                             setLabelText();
@@ -2029,7 +2029,7 @@ namespace TaobaoTools
                             iDr["dataid"] = drv["dataid"].ToString();
                             iDr["dataname"] = drv["dataname"].ToString();
                             iDr["upid"] = drv["upid"].ToString();
-                            iDr["levle"] = drv["levle"].ToString();
+                            iDr["level"] = drv["level"].ToString();
                             dt0.Rows.Add(iDr);
 
                             setLabelText();
@@ -2086,7 +2086,7 @@ namespace TaobaoTools
                             iDr["dataid"] = drv["dataid"].ToString();
                             iDr["dataname"] = drv["dataname"].ToString();
                             iDr["upid"] = drv["upid"].ToString();
-                            iDr["levle"] = drv["levle"].ToString();
+                            iDr["level"] = drv["level"].ToString();
                             dt0.Rows.Add(iDr);
 
                             setLabelText();
