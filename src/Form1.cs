@@ -1782,8 +1782,8 @@ namespace TaobaoTools
         }
         #endregion
 
-        //搜索页
-        #region Search_tab
+        //定制页
+        #region Custom_tab
         private void rb_page3_topType_hot_CheckedChanged(object sender, EventArgs e)
         {
             makeCaption();
