@@ -379,16 +379,16 @@ namespace TaobaoTools
             ckListBox_L1.ValueMember = "dataid";
             ckListBox_L1.DisplayMember = "dataname";
 
-            DataColumn dc0 = dt0.Columns.Add("dataid", typeof(string));
+            dt0.Columns.Add("dataid", typeof(string));
             gccolid.AllowDBNull = false;
             gccolid.Unique = true;
-            DataColumn dc1 = dt0.Columns.Add("dataname", typeof(string));
+            dt0.Columns.Add("dataname", typeof(string));
             gccolname.AllowDBNull = false;
             gccolname.Unique = false;
-            DataColumn dc2 = dt0.Columns.Add("upid", typeof(string));
+            dt0.Columns.Add("upid", typeof(string));
             gccolupid.AllowDBNull = false;
             gccolupid.Unique = false;
-            DataColumn dc3 = dt0.Columns.Add("level", typeof(string));
+            dt0.Columns.Add("level", typeof(string));
             gccollevel.AllowDBNull = false;
             gccollevel.Unique = false;
 
@@ -397,10 +397,10 @@ namespace TaobaoTools
             listBox1_page3.DisplayMember = "dataname";
 
             dt_history=new DataTable("dt_history");
-            DataColumn dch1 = dt_history.Columns.Add("text", typeof(string));
+            dt_history.Columns.Add("text", typeof(string));
             gccolid.AllowDBNull = false;
             gccolid.Unique = true;
-            DataColumn dch2 = dt_history.Columns.Add("code", typeof(string));
+            dt_history.Columns.Add("code", typeof(string));
             gccolname.AllowDBNull = false;
             gccolname.Unique = false;
             cb_history.DataSource = dt_history;
@@ -975,8 +975,7 @@ namespace TaobaoTools
                 StreamReader sr1 = new StreamReader(path2);
                 string s1 = sr1.ReadToEnd();
                 sr1.Close();
-                long lg1 = s1.IndexOf(text);
-                if (lg1 >= 0)//存在，则不写入文件
+                if (s1.IndexOf(text) >= 0)//存在，则不写入文件
                 {
                     write = false;
                 }
